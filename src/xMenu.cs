@@ -23,7 +23,7 @@ public class xMenu : MonoBehaviour {
 
 		if(adCtr> 0)
 		{
-		if (Advertisement.isReady("defaultZone"))
+		if (Advertisement.IsReady("defaultZone"))
 		{
 				Advertisement.Show("defaultZone");
 		}
